@@ -52,7 +52,7 @@ namespace Torvoza.Eip
             _BarManager.InitToolbar(new ToolbarItems[] { ToolbarItems.Find, ToolbarItems.Import, ToolbarItems.Export, ToolbarItems.Exit }, new ToolbarItems[] { ToolbarItems.Import, ToolbarItems.Exit });
 
             _BarManager.GetBarItem(ToolbarItems.Find).ItemClick += new ItemClickEventHandler(ToolbarFind_Click);
-            _BarManager.GetBarItem(ToolbarItems.Find).Caption = LanguageManager.GetLanguage(LanguageManager.XPReportCaption, "Eidt", "查询(&F)");
+            _BarManager.GetBarItem(ToolbarItems.Find).Caption = LanguageManager.LanguageManager.GetLanguage(LanguageManager.LanguageManager.XPReportCaption, "Eidt", "查询(&F)");
             _BarManager.GetBarItem(ToolbarItems.Find).Glyph = imageList1.Images["Find"];
 
             _BarManager.GetBarItem(ToolbarItems.Export).ItemClick += new ItemClickEventHandler(ToolbarExport_Click);
@@ -97,7 +97,7 @@ namespace Torvoza.Eip
             StatusBarVisible = false;
 
             this.Shown+= new EventHandler(CustomerWhiteBlackForm_Shown);
-            AccessRightManager.SetAccessRight(_BarManager, "CustomerWhiteBlack");
+            AccessRightManager.AccessRightManager.SetAccessRight(_BarManager, "CustomerWhiteBlack");
         }
 
         private void CustomerWhiteBlackForm_Shown(object sender, EventArgs e)
@@ -109,7 +109,7 @@ namespace Torvoza.Eip
         {
             using (DevExpress.Utils.WaitDialogForm wait = new DevExpress.Utils.WaitDialogForm())
             {
-                wait.Caption = LanguageManager.GetLanguage(LanguageManager.XPReportCaption, LanguageManager.XPMessageBox, "正在查询数据...");
+                wait.Caption = LanguageManager.LanguageManager.GetLanguage(LanguageManager.LanguageManager.XPReportCaption, LanguageManager.LanguageManager.XPMessageBox, "正在查询数据...");
                 try
                 {
                     _DsMain = Torvoza.Fgs.Agent.CustomerWhiteBlack.Find();
@@ -134,7 +134,7 @@ namespace Torvoza.Eip
             dt.Columns["Abbrev"].ColumnName = "店铺简称";
             dt.Columns["Customer_Na"].ColumnName = "店铺名称";
 
-            Torvoza.Eip.BusinessCommon.ExportToExcel(dt, "店铺黑名单");
+            Torvoza.Eip.BusinessCommon.BusinessCommon.ExportToExcel(dt, "店铺黑名单");
         }
         private void ToolbarWhiteExport_Click(object sender, ItemClickEventArgs e)
         {
@@ -143,7 +143,7 @@ namespace Torvoza.Eip
             dt.Columns["Abbrev"].ColumnName = "店铺简称";
             dt.Columns["Customer_Na"].ColumnName = "店铺名称";
 
-            Torvoza.Eip.BusinessCommon.ExportToExcel(dt, "店铺白名单");
+            Torvoza.Eip.BusinessCommon.BusinessCommon.ExportToExcel(dt, "店铺白名单");
         }
 
         private void ToolbarBlackImport_Click(object sender, ItemClickEventArgs e)
@@ -196,7 +196,7 @@ namespace Torvoza.Eip
             DevExpress.XtraGrid.GridControl gridControl = (DevExpress.XtraGrid.GridControl)sender;
             DevGridView gridView = (DevGridView)gridControl.MainView;
 
-            LanguageManager.GridViewSetCaption(gridView, LanguageManager.XPReportCaption, new String[] { "Customer_ID", "Abbrev", "Customer_Na" },
+            LanguageManager.LanguageManager.GridViewSetCaption(gridView, LanguageManager.LanguageManager.XPReportCaption, new String[] { "Customer_ID", "Abbrev", "Customer_Na" },
                     new String[] { "店铺编号", "店铺简称", "店铺名称" });
             gridView.BestFitColumns();
             gridView.OptionsView.ColumnAutoWidth = false;
