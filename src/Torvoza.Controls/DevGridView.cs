@@ -18,6 +18,7 @@ namespace Torvoza.Controls
 
         public override void EndInit()
         {
+            base.EndInit();
             GridControl_ReadOnlyChanged(null, EventArgs.Empty);
             GridControl.ReadOnlyChanged += GridControl_ReadOnlyChanged;
             GridControl.CellFormatting += GridControl_CellFormatting;

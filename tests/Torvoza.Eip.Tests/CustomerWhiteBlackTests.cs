@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -78,12 +79,30 @@ namespace Torvoza.Eip.Tests
         }
 
         [Fact]
-        public void ImportReplacesOnlyItsOwnList()
+        public void ImportReplacesOnlyItsOwnListEvenWhileTheWorkbookIsOpenElsewhere()
         {
             DataTable dt = new DataTable();
             dt.Columns.Add("Customer_ID");
             dt.Rows.Add("S1");
-            CustomerWhiteBlack.Import(GenericCommon.GetDataTableDataSet(dt), 1);
+            string fileName = Path.GetTempFileName() + ".xls";
+            ExcelHelper.Write(dt, fileName);
+            Queue<string> answers = new Queue<string>(new[] { fileName, "Sheet1", "" });
+            using (new FileStream(fileName, FileMode.Open, FileAccess.ReadWrite, FileShare.Read))
+            using (Timer timer = new Timer { Interval = 200, Enabled = true })
+            {
+                //依次回答文件对话框、工作表名称和“导入完成”
+                timer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                    if (dialog == null) return;
+                    Control input = dialog.Controls.Cast<Control>().FirstOrDefault(c => (c is TextBox || c is ComboBox) && c.Text == "");
+                    string answer = answers.Dequeue();
+                    if (input != null) input.Text = answer;
+                    dialog.AcceptButton.PerformClick();
+                };
+                Assert.True(ImportHelper.Import(1));
+            }
+            Assert.Empty(answers);
             DataSet ds = CustomerWhiteBlack.Find();
             Assert.Equal(new[] { "S1", "S2" }, Ids(ds.Tables["CustomerBlackList"]));
             Assert.Equal(new[] { "S1" }, Ids(ds.Tables["CustomerWhiteList"]));
@@ -96,7 +115,7 @@ namespace Torvoza.Eip.Tests
         {
             string fileName = Path.GetTempFileName() + extension;
             ExcelHelper.Write(CustomerWhiteBlack.Find().Tables["CustomerBlackList"], fileName);
-            using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.ReadWrite))
+            using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
             {
                 ISheet sheet = ImportHelper.GetWorkbookInstanceByVersion(fs, fileName).GetSheet("Sheet1");
                 Assert.Equal(2, sheet.LastRowNum);

@@ -80,7 +80,7 @@ namespace Torvoza.Eip
                     return false;
                 }
                 IWorkbook workbook=null;
-                using(FileStream excelfs = new FileStream(fileName, FileMode.Open, FileAccess.ReadWrite))
+                using(FileStream excelfs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     workbook= GetWorkbookInstanceByVersion(excelfs, fileName);
                     ISheet sheet = workbook.GetSheet(sheetName);
