@@ -10,7 +10,6 @@ using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using Npgsql;
 using Torvoza.Controls;
-using Torvoza.Core;
 using Torvoza.Eip.Excel;
 using Torvoza.Fgs.Agent;
 using Xunit;
